@@ -1,4 +1,4 @@
-// Stand-in for Microsoft's CCR/DSS runtime (its services: constructor, directory, contract manager), which no registry serves.
+// Stand-in for Microsoft's CCR/DSS runtime (its constructor port, directory and contract manager), which no registry serves.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,11 +6,20 @@ using System.Reflection;
 using Microsoft.Ccr.Core;
 using Microsoft.Dss.Core.Attributes;
 using Microsoft.Dss.ServiceModel.Dssp;
+using Microsoft.Dss.ServiceModel.DsspServiceBase;
 using Microsoft.Dss.Services.ContractModel;
 
 namespace Microsoft.Dss.Services.Constructor
 {
     public class ConstructorPort : Port<Create>
+    {
+    }
+}
+
+namespace Microsoft.Dss.Services.Directory
+{
+    // The running services, by address.
+    class ServiceDirectory : Dictionary<string, DsspServiceBase>
     {
     }
 }
@@ -67,12 +76,6 @@ namespace Microsoft.Dss.Core.DsspHttpUtilities
     }
 }
 
-namespace Microsoft.Dss.Services.Directory
-{
-    class Namespace
-    {
-    }
-}
 
 namespace Microsoft.Dss.Services.ContractVerification
 {
