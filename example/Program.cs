@@ -1,6 +1,7 @@
 // Does DssHost's part: starts the stand-in node, creates MyServices1 through the proxy, and sends
-// the operations named on the command line: ToInt VALUE, GetNow, GetNow2 FORMAT, Lookup, Drop.
+// the operations named on the command line: ToInt VALUE, GetNow, GetNow2 FORMAT, Lookup, Drop, ServiceModel.
 using System;
+using System.Linq;
 using Microsoft.Ccr.Core;
 using Microsoft.Dss.Hosting;
 using Microsoft.Dss.ServiceModel.Dssp;
@@ -21,6 +22,7 @@ for (int i = 0; i < args.Length; i++)
         "GetNow2" => Answer(port.GetNow2(new GetNowRequest { DateTimeFormat = args[++i] }), response => response.GetNow),
         "Lookup" => Answer(port.DsspDefaultLookup(), response => response.Contract + " " + response.Service),
         "Drop" => Answer(port.DsspDefaultDrop(), response => "dropped"),
+        "ServiceModel" => string.Join("; ", Contract.ServiceModel().Select(summary => summary.Contract + " " + string.Join(", ", summary.Operations))),
         _ => throw new ArgumentException("Unknown operation " + word),
     };
     Console.WriteLine(word + ": " + answer);
