@@ -19,9 +19,7 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
     [AttributeUsage(AttributeTargets.Method)]
     public class ServiceHandlerAttribute : Attribute
     {
-        public ServiceHandlerAttribute(ServiceHandlerBehavior behavior) { Behavior = behavior; }
-
-        public ServiceHandlerBehavior Behavior { get; }
+        public ServiceHandlerAttribute(ServiceHandlerBehavior behavior) { }
     }
 
     public class DsspServiceCreationPort : DsspResponsePort<CreateResponse>
