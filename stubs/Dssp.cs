@@ -1,4 +1,5 @@
 // Stand-in for Microsoft's CCR/DSS runtime (Microsoft.Dss.ServiceModel.Dssp, W3C.Soap), which no registry serves.
+using System;
 using System.Collections.Generic;
 using Microsoft.Ccr.Core;
 using W3C.Soap;
@@ -8,6 +9,8 @@ namespace W3C.Soap
     public class Fault
     {
         public Fault(string reason) { Reason = reason; }
+
+        public static Fault FromException(Exception exception) { return new Fault(exception.Message); }
 
         public string Reason { get; }
     }

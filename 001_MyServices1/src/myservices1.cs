@@ -113,7 +113,14 @@ namespace MyServices1
         [ServiceHandler(ServiceHandlerBehavior.Exclusive)]
         public IEnumerator<ITask> ToIntHandler(ToInt toInt)
         {
-            toInt.ResponsePort.Post(ToIntResponse.ConvertToInt(toInt.Body));
+            try
+            {
+                toInt.ResponsePort.Post(ToIntResponse.ConvertToInt(toInt.Body));
+            }
+            catch (Exception e)
+            {
+                toInt.ResponsePort.Post(Fault.FromException(e));
+            }
             yield break;
         }
 
@@ -130,7 +137,15 @@ namespace MyServices1
         public IEnumerator<ITask> GetNow2Handler(GetNow2 getNow)
         {
             GetNowResponse response = new GetNowResponse();
-            response.GetNow = DateTime.Now.ToString(getNow.Body.DateTimeFormat);
+            try
+            {
+                response.GetNow = DateTime.Now.ToString(getNow.Body.DateTimeFormat);
+            }
+            catch (FormatException e)
+            {
+                getNow.ResponsePort.Post(Fault.FromException(e));
+                yield break;
+            }
             getNow.ResponsePort.Post(response);
             yield break;
         }
