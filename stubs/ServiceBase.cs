@@ -71,7 +71,7 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
             }
             catch (Exception e)
             {
-                operation.ResponsePortSet.PostUnknownType(new Fault(e.Message));
+                operation.ResponsePortSet.PostUnknownType(Fault.FromException(e));
             }
         }
 
