@@ -1,28 +1,14 @@
-using MyServices1;
-using System.ComponentModel;
 using System;
 using System.Collections.Generic;
-using System.Text;
 using Microsoft.Ccr.Core;
 using Microsoft.Dss.Core;
 using Microsoft.Dss.Core.Attributes;
-using Microsoft.Dss.Core.DsspHttp;
-using activedss = Microsoft.Dss.Services.Directory;
-using dssph = Microsoft.Dss.Core.DsspHttp;
-using dssphserial = Microsoft.Dss.Core.DsspHttpUtilities.Serializer;
-using dssphdeserial = Microsoft.Dss.Core.DsspHttpUtilities.DeserializerHelpers;
-using SendStrings = Microsoft.Dss.Core.DsspHttpUtilities;
 using Microsoft.Dss.ServiceModel.Dssp;
 using W3C.Soap;
 using Microsoft.Dss.Services.Constructor;
-using Microsoft.Dss.Services.ContractVerification;
-using bridge = Microsoft.Dss.Core.DsspHttpUtilities;
-using xml = System.Xml;
-using xmlchema = System.Xml.Schema;
 using System.Xml.Serialization;
 using mgd = Microsoft.Dss.Services.ContractManager;
 using contract = Microsoft.Dss.Services.ContractModel;
-using submgr = Microsoft.Dss.Services.SubscriptionManager;
 
 namespace MyServices1.Proxy {
 

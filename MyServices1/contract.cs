@@ -1,5 +1,3 @@
-using Microsoft.Dss.Core.DsspHttp;
-
 namespace MyServices1
 {
     public sealed class Contract

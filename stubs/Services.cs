@@ -56,37 +56,3 @@ namespace Microsoft.Dss.Services.ContractManager
         }
     }
 }
-
-// Namespaces that the proxy and the service import and use nothing from.
-namespace Microsoft.Dss.Core.DsspHttp
-{
-    class Namespace
-    {
-    }
-}
-
-namespace Microsoft.Dss.Core.DsspHttpUtilities
-{
-    public static class Serializer
-    {
-    }
-
-    public static class DeserializerHelpers
-    {
-    }
-}
-
-
-namespace Microsoft.Dss.Services.ContractVerification
-{
-    class Namespace
-    {
-    }
-}
-
-namespace Microsoft.Dss.Services.SubscriptionManager
-{
-    class Namespace
-    {
-    }
-}
