@@ -55,9 +55,9 @@ public virtual object Clone() { ToIntRequest newObject = new ToIntRequest();
 newObject.String = this.String;
 return newObject; }
 public virtual void Serialize(System.IO.BinaryWriter writer) { if (this.String == null)writer.Write((byte)0); else {writer.Write((byte)1);
-writer.Write((string)this.String);}}
-public virtual object Deserialize(System.IO.BinaryReader reader) {if (reader.ReadByte() == (byte)0){}
-else {this.String = (string)reader.ReadString();}return this;}
+writer.Write(this.String);}}
+public virtual object Deserialize(System.IO.BinaryReader reader) {if (reader.ReadByte() == 0){}
+else {this.String = reader.ReadString();}return this;}
 }
 
 [XmlRoot("ToIntResponse", Namespace = "http://schemas.tempuri.org/2007/09/myservices1.html")]
@@ -70,8 +70,8 @@ typedTarget.ToInt = this.ToInt;}
 public virtual object Clone() { ToIntResponse newObject = new ToIntResponse();
 newObject.ToInt = this.ToInt;
 return newObject; }
-public virtual void Serialize(System.IO.BinaryWriter writer) { writer.Write((Int32)this.ToInt);}
-public virtual object Deserialize(System.IO.BinaryReader reader) {this.ToInt = (Int32)reader.ReadInt32();return this;}
+public virtual void Serialize(System.IO.BinaryWriter writer) { writer.Write(this.ToInt);}
+public virtual object Deserialize(System.IO.BinaryReader reader) {this.ToInt = reader.ReadInt32();return this;}
 }
 
 [XmlRoot("GetNowResponse", Namespace = "http://schemas.tempuri.org/2007/09/myservices1.html")]
@@ -85,9 +85,9 @@ public virtual object Clone() { GetNowResponse newObject = new GetNowResponse();
 newObject.GetNow = this.GetNow;
 return newObject; }
 public virtual void Serialize(System.IO.BinaryWriter writer) { if (this.GetNow == null)writer.Write((byte)0); else {writer.Write((byte)1);
-writer.Write((string)this.GetNow);}}
-public virtual object Deserialize(System.IO.BinaryReader reader) {if (reader.ReadByte() == (byte)0){}
-else {this.GetNow = (string)reader.ReadString();}return this;}
+writer.Write(this.GetNow);}}
+public virtual object Deserialize(System.IO.BinaryReader reader) {if (reader.ReadByte() == 0){}
+else {this.GetNow = reader.ReadString();}return this;}
 }
 
 [XmlRoot("GetNowRequest", Namespace = "http://schemas.tempuri.org/2007/09/myservices1.html")]
@@ -101,9 +101,9 @@ public virtual object Clone() { GetNowRequest newObject = new GetNowRequest();
 newObject.DateTimeFormat = this.DateTimeFormat;
 return newObject; }
 public virtual void Serialize(System.IO.BinaryWriter writer) { if (this.DateTimeFormat == null)writer.Write((byte)0); else {writer.Write((byte)1);
-writer.Write((string)this.DateTimeFormat);}}
-public virtual object Deserialize(System.IO.BinaryReader reader) {if (reader.ReadByte() == (byte)0){}
-else {this.DateTimeFormat = (string)reader.ReadString();}return this;}
+writer.Write(this.DateTimeFormat);}}
+public virtual object Deserialize(System.IO.BinaryReader reader) {if (reader.ReadByte() == 0){}
+else {this.DateTimeFormat = reader.ReadString();}return this;}
 }
 
 [ServicePort]
@@ -195,8 +195,7 @@ namespace MyServices1.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("MyServices1.Properties.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
+                    resourceMan = new global::System.Resources.ResourceManager("MyServices1.Properties.Resources", typeof(Resources).Assembly);
                 }
                 return resourceMan;
             }
