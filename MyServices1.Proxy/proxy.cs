@@ -7,7 +7,7 @@ using Microsoft.Dss.ServiceModel.Dssp;
 using W3C.Soap;
 using Microsoft.Dss.Services.Constructor;
 using System.Xml.Serialization;
-using mgd = Microsoft.Dss.Services.ContractManager;
+using contractmanager = Microsoft.Dss.Services.ContractManager;
 using contract = Microsoft.Dss.Services.ContractModel;
 
 namespace MyServices1.Proxy {
@@ -19,20 +19,20 @@ namespace MyServices1.Proxy {
 
        public static List<contract.ServiceSummary> ServiceModel()
         {
-            mgd.ServiceSummaryLoader ssl = new mgd.ServiceSummaryLoader();
+            contractmanager.ServiceSummaryLoader ssl = new contractmanager.ServiceSummaryLoader();
             return ssl.GetServiceSummaries(typeof(Contract).Assembly);
         }
-     public static DsspResponsePort<CreateResponse> CreateService(ConstructorPort contructorServicePort, params PartnerType[] partners)
+     public static DsspResponsePort<CreateResponse> CreateService(ConstructorPort constructorServicePort, params PartnerType[] partners)
      {
      DsspResponsePort<CreateResponse> portSet =new DsspResponsePort<CreateResponse>();
      ServiceInfoType info = new ServiceInfoType(Identifier, null);
      if (partners != null){ info.PartnerList = new List<PartnerType>(partners);}
      Create create = new Create(info, portSet);
-        contructorServicePort.Post(create);
+        constructorServicePort.Post(create);
         return portSet; }
-     public static DsspResponsePort<CreateResponse> CreateService(ConstructorPort contructorServicePort)
+     public static DsspResponsePort<CreateResponse> CreateService(ConstructorPort constructorServicePort)
      {
-        return CreateService(contructorServicePort, null); }}
+        return CreateService(constructorServicePort, null); }}
 
 [XmlRoot("MyServices1State", Namespace = "http://schemas.tempuri.org/2007/09/myservices1.html")]
 [DataContract]
