@@ -132,19 +132,19 @@ namespace MyServices1
         }
 
         [ServiceHandler(ServiceHandlerBehavior.Exclusive)]
-        public IEnumerator<ITask> GetNow2Handler(GetNow2 getNow)
+        public IEnumerator<ITask> GetNow2Handler(GetNow2 getNow2)
         {
             GetNowResponse response = new GetNowResponse();
             try
             {
-                response.GetNow = DateTime.Now.ToString(getNow.Body.DateTimeFormat);
+                response.GetNow = DateTime.Now.ToString(getNow2.Body.DateTimeFormat);
             }
             catch (FormatException e)
             {
-                getNow.ResponsePort.Post(Fault.FromException(e));
+                getNow2.ResponsePort.Post(Fault.FromException(e));
                 yield break;
             }
-            getNow.ResponsePort.Post(response);
+            getNow2.ResponsePort.Post(response);
             yield break;
         }
     }
